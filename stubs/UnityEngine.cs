@@ -100,6 +100,7 @@ public class MonoBehaviour : Component
    public MonoBehaviour() => live.Add(this);
    public void InvokeRepeating(string methodName, float time, float repeatRate) => (repeat, due, rate) = (methodName, clock + time, repeatRate);
    void call(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
+
    public static void RunFrame(float seconds)
    {
       Time.deltaTime = seconds;
