@@ -27,7 +27,7 @@ public class fade_sciprt : MonoBehaviour
 
          // Raises alpha at 2 per second, so 0 to 1 takes half a second; the clamp then holds it at
          // 1.
-         start_opacity += +2f * Time.deltaTime;
+         start_opacity += 2f * Time.deltaTime;
 
          start_opacity = Mathf.Clamp(start_opacity, 0f, 1f);
 
