@@ -25,7 +25,7 @@ public class leaderboard_scriptr : MonoBehaviour
 
          // Covers 20% of the remaining gap per frame, so speed depends on frame rate: x goes 2000,
          // 1600, 1280, nearing 0.
-         rect_tff.localPosition = Vector3.Lerp(new Vector3(rect_tff.localPosition.x,rect_tff.localPosition.y, rect_tff.localPosition.z), new Vector3(0, 320, -2), 0.2f);
+         rect_tff.localPosition = Vector3.Lerp(rect_tff.localPosition, new Vector3(0, 320, -2), 0.2f);
 
       }
    }
